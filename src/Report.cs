@@ -61,10 +61,7 @@ namespace ReportWraper
             try
             {
                 string currPath = System.AppDomain.CurrentDomain.BaseDirectory;
-                // Loaded by bare file name, so the path resolves against the process's current
-                // directory, not the application base directory in currPath; a changed working
-                // directory can make the load fail, and that failure is swallowed below.
-                Assembly abc = Assembly.LoadFrom("Ixtarix.Bill.Win.dll");
+                Assembly abc = Assembly.LoadFrom(currPath + "\\Ixtarix.Bill.Win.dll");
                 Type at = abc.GetType("Ixtarix.Bill.CBillForm");
                 object t = Activator.CreateInstance(at);
                 at.GetProperty("FacadeURL").SetValue(t, facadeURL, null);
