@@ -74,11 +74,16 @@ namespace ReportWraper
                 at.GetProperty("BillTitles").SetValue(t, billTitles, null);
                 at.GetProperty("CurrKeys").SetValue(t, currKeys, null);
                 MethodInfo methodShowDialog = at.GetMethod("ShowDialog");
-                methodShowDialog.Invoke(t, null);
-                // Dispose is called only after the modal dialog returns; if ShowDialog throws, the
-                // form is not disposed.
-                MethodInfo methodDispose = at.GetMethod("Dispose");
-                methodDispose.Invoke(t, null);
+                try
+                {
+                    methodShowDialog.Invoke(t, null);
+                }
+                finally
+                {
+                    // Dispose is called once the modal dialog returns, or if ShowDialog throws.
+                    MethodInfo methodDispose = at.GetMethod("Dispose");
+                    methodDispose.Invoke(t, null);
+                }
             }
             catch (Exception)
             {
