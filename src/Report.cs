@@ -12,21 +12,21 @@ namespace ReportWraper
         {
             string currPath = System.AppDomain.CurrentDomain.BaseDirectory;
 
-            Assembly abc = Assembly.LoadFrom(currPath + "\\ERP.Win.ReportAnalyseDefine.dll");
-            Type at = abc.GetType("ERP.Win.ReportAnalyseDefine.CReportAnalyseDefine");
-            object t = Activator.CreateInstance(at);
-            at.GetProperty("FacadeURL").SetValue(t, facadeURL, null);
-            at.GetProperty("LinkType").SetValue(t, linkType, null);
+            Assembly assembly = Assembly.LoadFrom(currPath + "\\ERP.Win.ReportAnalyseDefine.dll");
+            Type type = assembly.GetType("ERP.Win.ReportAnalyseDefine.CReportAnalyseDefine");
+            object dialog = Activator.CreateInstance(type);
+            type.GetProperty("FacadeURL").SetValue(dialog, facadeURL, null);
+            type.GetProperty("LinkType").SetValue(dialog, linkType, null);
             // IsAddNew is set to false so the designer opens the existing report identified by the
             // GUID and code below instead of starting a new one.
-            at.GetProperty("IsAddNew").SetValue(t, false, null);
-            at.GetProperty("ReportGuid").SetValue(t, reportGuid, null);
-            at.GetProperty("ReportCode").SetValue(t, reportCode, null);
-            at.GetProperty("ReportTypeGuid").SetValue(t, reportTypeGuid, null);
-            MethodInfo methodShowDialog = at.GetMethod("ShowDialog");
+            type.GetProperty("IsAddNew").SetValue(dialog, false, null);
+            type.GetProperty("ReportGuid").SetValue(dialog, reportGuid, null);
+            type.GetProperty("ReportCode").SetValue(dialog, reportCode, null);
+            type.GetProperty("ReportTypeGuid").SetValue(dialog, reportTypeGuid, null);
+            MethodInfo methodShowDialog = type.GetMethod("ShowDialog");
             // ShowDialog blocks until the designer closes; Invoke wraps exceptions thrown inside
             // it in TargetInvocationException.
-            methodShowDialog.Invoke(t, null);
+            methodShowDialog.Invoke(dialog, null);
         }
 
         /// <summary>
@@ -37,17 +37,17 @@ namespace ReportWraper
         {
             string currPath = System.AppDomain.CurrentDomain.BaseDirectory;
 
-            Assembly abc = Assembly.LoadFrom(currPath + "\\ERP.Win.ReportAnalyseDefineByMulti.dll");
-            Type at = abc.GetType("ERP.Win.ReportAnalyseDefineByMulti.CReportAnalyseDefine");
-            object t = Activator.CreateInstance(at);
-            at.GetProperty("FacadeURL").SetValue(t, facadeURL, null);
-            at.GetProperty("LinkType").SetValue(t, linkType, null);
-            at.GetProperty("IsAddNew").SetValue(t, false, null);
-            at.GetProperty("ReportGuid").SetValue(t, reportGuid, null);
-            at.GetProperty("ReportCode").SetValue(t, reportCode, null);
-            at.GetProperty("ReportTypeGuid").SetValue(t, reportTypeGuid, null);
-            MethodInfo methodShowDialog = at.GetMethod("ShowDialog");
-            methodShowDialog.Invoke(t, null);
+            Assembly assembly = Assembly.LoadFrom(currPath + "\\ERP.Win.ReportAnalyseDefineByMulti.dll");
+            Type type = assembly.GetType("ERP.Win.ReportAnalyseDefineByMulti.CReportAnalyseDefine");
+            object dialog = Activator.CreateInstance(type);
+            type.GetProperty("FacadeURL").SetValue(dialog, facadeURL, null);
+            type.GetProperty("LinkType").SetValue(dialog, linkType, null);
+            type.GetProperty("IsAddNew").SetValue(dialog, false, null);
+            type.GetProperty("ReportGuid").SetValue(dialog, reportGuid, null);
+            type.GetProperty("ReportCode").SetValue(dialog, reportCode, null);
+            type.GetProperty("ReportTypeGuid").SetValue(dialog, reportTypeGuid, null);
+            MethodInfo methodShowDialog = type.GetMethod("ShowDialog");
+            methodShowDialog.Invoke(dialog, null);
         }
 
         /// <summary>
@@ -61,28 +61,28 @@ namespace ReportWraper
             try
             {
                 string currPath = System.AppDomain.CurrentDomain.BaseDirectory;
-                Assembly abc = Assembly.LoadFrom(currPath + "\\Ixtarix.Bill.Win.dll");
-                Type at = abc.GetType("Ixtarix.Bill.CBillForm");
-                object t = Activator.CreateInstance(at);
-                at.GetProperty("FacadeURL").SetValue(t, facadeURL, null);
-                at.GetProperty("LinkType").SetValue(t, linkType, null);
-                at.GetProperty("FormParas").SetValue(t,"{27D3FD68-7A0B-43ee-8C1A-6B90184FB06E|FZL}", null);
-                at.GetProperty("BillTemplateGuid").SetValue(t, billTemplateGuid, null);
-                at.GetProperty("BillTemplateGroups").SetValue(t, 20, null);
-                at.GetProperty("BillStatus").SetValue(t, 0, null);
-                at.GetProperty("AuditingStatus").SetValue(t, 0, null);
-                at.GetProperty("BillTitles").SetValue(t, billTitles, null);
-                at.GetProperty("CurrKeys").SetValue(t, currKeys, null);
-                MethodInfo methodShowDialog = at.GetMethod("ShowDialog");
+                Assembly assembly = Assembly.LoadFrom(currPath + "\\Ixtarix.Bill.Win.dll");
+                Type type = assembly.GetType("Ixtarix.Bill.CBillForm");
+                object dialog = Activator.CreateInstance(type);
+                type.GetProperty("FacadeURL").SetValue(dialog, facadeURL, null);
+                type.GetProperty("LinkType").SetValue(dialog, linkType, null);
+                type.GetProperty("FormParas").SetValue(dialog,"{27D3FD68-7A0B-43ee-8C1A-6B90184FB06E|FZL}", null);
+                type.GetProperty("BillTemplateGuid").SetValue(dialog, billTemplateGuid, null);
+                type.GetProperty("BillTemplateGroups").SetValue(dialog, 20, null);
+                type.GetProperty("BillStatus").SetValue(dialog, 0, null);
+                type.GetProperty("AuditingStatus").SetValue(dialog, 0, null);
+                type.GetProperty("BillTitles").SetValue(dialog, billTitles, null);
+                type.GetProperty("CurrKeys").SetValue(dialog, currKeys, null);
+                MethodInfo methodShowDialog = type.GetMethod("ShowDialog");
                 try
                 {
-                    methodShowDialog.Invoke(t, null);
+                    methodShowDialog.Invoke(dialog, null);
                 }
                 finally
                 {
                     // Dispose is called once the modal dialog returns, or if ShowDialog throws.
-                    MethodInfo methodDispose = at.GetMethod("Dispose");
-                    methodDispose.Invoke(t, null);
+                    MethodInfo methodDispose = type.GetMethod("Dispose");
+                    methodDispose.Invoke(dialog, null);
                 }
             }
             catch (Exception)
